@@ -30,9 +30,7 @@ public class CheetaAI : MonoBehaviour
     void FixedUpdate()
     {
         gameObject.transform.Translate(Vector3.forward * Time.deltaTime * speed);
-        // Casting to Vector2 drops z, so only the x/y separation counts toward the distance bands
-        // below.
-        dis = Vector2.Distance((Vector2)gameObject.transform.position, (Vector2)Deer.transform.position);
+        dis = Vector3.Distance(gameObject.transform.position, Deer.transform.position);
 
        
         // A distance of exactly 20 or exactly 1 matches no branch, so only the forward translate

@@ -23,8 +23,7 @@ public class LionAI : MonoBehaviour {
 	}
 	void FixedUpdate() {
 		gameObject.transform.Translate(Vector3.forward * Time.deltaTime * speed);
-		// Vector2 conversion drops z, so the range checks use only x and y.
-		dis = Vector2.Distance (gameObject.transform.position,Deer.transform.position);
+		dis = Vector3.Distance (gameObject.transform.position,Deer.transform.position);
 		Debug.Log("Dis"+dis);
 		if (dis<=1.5) {
 			

@@ -139,6 +139,8 @@ namespace UnityEngine
 		public static implicit operator N(Vector3 v) { return new N(v.x, v.y, v.z); }
 		public static implicit operator Vector3(N v) { return new Vector3(v.X, v.Y, v.Z); }
 
+		public static float Distance(Vector3 a, Vector3 b) { return ((N)a - b).Length(); }
+
 		public static Vector3 MoveTowards(Vector3 current, Vector3 target, float maxDistanceDelta)
 		{
 			N d = (N)target - current;

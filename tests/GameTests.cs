@@ -55,6 +55,9 @@ public class GameTests
 			Assert.True(lion.Anim.IsPlaying(clip));
 		}
 		Assert.Equal(1, Count("SendMessage HealthDecreased has no receiver!"));
+		lion.Deer.position = new Vector3(lion.transform.position.x, 0, 12); // the z axis counts too
+		Engine.Frame();
+		Assert.True(lion.Anim.IsPlaying("Walk"));
 		lion.standup();
 		Assert.True(lion.Anim.IsPlaying("Death"));
 	}
@@ -75,6 +78,9 @@ public class GameTests
 		Assert.Equal(1, Count("SendMessage Running has no receiver!"));
 		Assert.Equal(0, cheetah.speed);
 		Assert.Equal(1, Count("Dis"));
+		cheetah.Deer.position = new Vector3(cheetah.transform.position.x, 0, 25);
+		Engine.Frame();
+		Assert.True(cheetah.Anim.IsPlaying("Creeping"));
 		cheetah.standup();
 		Assert.True(cheetah.Anim.IsPlaying("Death"));
 	}
