@@ -151,13 +151,6 @@ namespace UnityEngine
 		public override string ToString() { return $"({x:F2}, {y:F2}, {z:F2})"; }
 	}
 
-	public struct Vector2
-	{
-		public float x, y;
-		public static implicit operator Vector2(Vector3 v) { return new Vector2 { x = v.x, y = v.y }; }
-		public static float Distance(Vector2 a, Vector2 b) { return MathF.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y)); }
-	}
-
 	public class Animation : Component
 	{
 		public string clip;

@@ -38,7 +38,7 @@ public class GameTests
 		Assert.True(buffalo._anim.IsPlaying("Run"));
 		Assert.InRange(buffalo.transform.position.x, 31f, 32f); // the diameter: 2 * 10 / (36 degrees in radians)
 		Frames(250);
-		Assert.InRange(Vector2.Distance(buffalo.transform.position, new Vector3()), 0f, 0.1f);
+		Assert.InRange(Vector3.Distance(buffalo.transform.position, new Vector3()), 0f, 0.1f);
 	}
 
 	[Fact]
