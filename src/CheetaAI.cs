@@ -12,7 +12,7 @@ public class CheetaAI : MonoBehaviour
     public int SitDown;
     public int[] idlepoints;
     SWS.splineMove _Splinemove; //Reference for SWS : splineMove
-    SWS.MoveAnimator _Movenimator; //Reference for SWS : MoveAnimator
+    SWS.MoveAnimator _MoveAnimator; //Reference for SWS : MoveAnimator
     public string moveanimationname;
     public string idleanimationame;
     public string idle2animationname;

@@ -8,7 +8,7 @@ public class LionAI : MonoBehaviour {
 	public int SitDown;
 	public int[] idlepoints;
 	private SWS.splineMove _Splinemove;
-	private SWS.MoveAnimator _Movenimator;
+	private SWS.MoveAnimator _MoveAnimator;
 	
 	public string moveanimationname;
 	public string idleanimationame;
